@@ -27,8 +27,10 @@ public class SceneTests
 		Assert.Equal("idle", Clip("enemy0"));
 		Play("0 0");
 		Assert.Equal("move", Clip("enemy0"));
+		var player = GameObject.Find("player").transform.position;
 		Play("0 0", "0 0");
 		Assert.Null(GameObject.Find("player"));
+		Assert.InRange(Vector3.Distance(player, GameObject.Find("enemy0").transform.position), 1.8, 2);
 		Assert.True(Fail.txt.activeSelf);
 		Assert.Equal("idle", Clip("enemy0"));
 	}
