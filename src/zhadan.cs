@@ -20,7 +20,7 @@ public class zhadan : MonoBehaviour {
             Instantiate(Boom, transform.position, Quaternion.identity);
             Destroy(other.gameObject);
             Destroy(gameObject);
-            // A bomb touched by the player still counts toward victory.
+            // A bomb touched by the player counts too, but never wins.
             count--;
 
             if (other.tag == "Player")
@@ -30,7 +30,7 @@ public class zhadan : MonoBehaviour {
 
 
 
-            if (count == 0)
+            else if (count == 0)
             {
                 Victory.txt.SetActive(true);
             }
