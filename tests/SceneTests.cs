@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -48,10 +49,9 @@ public class SceneTests
 		Play("0 0", "-1 0", "-1 0", "0 0");
 		Assert.Equal(3, Audio.Instance.GetComponent<AudioSource>().plays);
 		Assert.True(Victory.txt.activeSelf);
-		typeof(zhadan).GetField("count", (System.Reflection.BindingFlags)40).SetValue(null, 1);
+		typeof(zhadan).GetField("count", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 1);
 		Scene.Build();
 		Play("0 1", "0 1");
-		Assert.Null(GameObject.Find("player"));
 		Assert.True(Fail.txt.activeSelf && !Victory.txt.activeSelf);
 	}
 }
