@@ -22,7 +22,7 @@ public static class Scene
 		boom.AddComponent<Destroy>();
 		Body<Player>("player", "Player", Vector3.Zero);
 		Vector3[] ways = [Vector3.UnitZ, Vector3.UnitX, -Vector3.UnitX];
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < ways.Length; i++)
 		{
 			Body<diren>("enemy" + i, "diren", ways[i] * 9);
 			Body<zhadan>("bomb" + i, null, ways[i] * 6).Boom = boom;

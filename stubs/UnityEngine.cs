@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, not Unity: only what src/ and the example call.
+// A plain stand-in for the Unity engine: only what src/ and the example call.
 global using Quaternion = System.Numerics.Quaternion;
 global using Vector3 = System.Numerics.Vector3;
 using System.Reflection;
